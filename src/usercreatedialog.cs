@@ -98,8 +98,9 @@ namespace PortalConsole {
 
         private void button2_Click(object sender, RoutedEventArgs e)
         {
-            SaveNewAccount();
-            Close();
+            if(SaveNewAccount() == 0){
+                Close();
+            }
         }
 
         private void button3_Click(object sender, RoutedEventArgs e)
